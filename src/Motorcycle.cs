@@ -30,9 +30,7 @@ namespace MyGarage
 
         public override string ToString()
         {
-            // Starts with "Bike" like the plain bike line, so the saved file tells them apart only
-            // by the trailing engine size.
-            return $"Bike id {id} name {name} max speed {maxSpeed} wheel count {wheelCount} has horn {hasHorn} engine size {engineSize}";
+            return $"Motorcycle id {id} name {name} max speed {maxSpeed} wheel count {wheelCount} has horn {hasHorn} engine size {engineSize}";
         }
     }
 }

@@ -46,7 +46,7 @@ namespace MyGarage
                 //Add vehicle
                 case "1": Console.Clear(); addVehicle(); WriteToFile(); Console.Write("Vehicle added."); Console.Write("\n"); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Remove vehicle
-                case "2": Console.Clear(); deleteVehicle(); Console.Write("Vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
+                case "2": Console.Clear(); deleteVehicle(); WriteToFile(); Console.Write("Vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Print out vehicles
                 case "3": Console.Clear(); showVehicles(); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
 
