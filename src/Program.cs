@@ -41,12 +41,13 @@ namespace MyGarage
             string selection = Console.ReadLine();
             // Matches the raw text, so "1" with surrounding spaces counts as no match and ends the
             // program.
+            int count = vehicleList.Count;
             switch(selection) {
 
                 //Add vehicle
-                case "1": Console.Clear(); addVehicle(); WriteToFile(); Console.Write("Vehicle added."); Console.Write("\n"); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
+                case "1": Console.Clear(); addVehicle(); WriteToFile(); Console.Write(vehicleList.Count > count ? "Vehicle added." : "No vehicle added."); Console.Write("\n"); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Remove vehicle
-                case "2": Console.Clear(); deleteVehicle(); WriteToFile(); Console.Write("Vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
+                case "2": Console.Clear(); deleteVehicle(); WriteToFile(); Console.Write(vehicleList.Count < count ? "Vehicle deleted." : "No vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Print out vehicles
                 case "3": Console.Clear(); showVehicles(); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
 
@@ -62,43 +63,49 @@ namespace MyGarage
         {
             Console.WriteLine("Select type of vehicle:\n1: Car\n2: Bicycle\n3: Motorcycle");
             string selection = Console.ReadLine();
-            // Convert.ToInt32 throws on non-numeric text; a number outside 1 to 3 adds nothing,
-            // yet the menu still reports an addition and saves.
-            int selectionToNumber = Convert.ToInt32(selection);
+            // Non-numeric text counts as 0, and a number outside 1 to 3 adds nothing.
+            int.TryParse(selection, out int selectionToNumber);
 
             Random rnd = new Random();
             // Ids fall in 1 to 999, since Next excludes the upper bound, and are not checked
             // against existing entries.
             int randomId = rnd.Next(1,1000);
-            if(selectionToNumber == 1)
-            { 
-                Console.WriteLine("Enter car parameters separated by spaces in this order:\nname maxspeed wheelcount seats");
-                // Fields are split on single spaces, so the name cannot contain a space; a missing
-                // field throws IndexOutOfRangeException.
-                string[] list = Console.ReadLine().Split(' ');
-
-                Car newCar = new Car(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToInt32(list[3]));
-                vehicleList.Add(newCar);
-            }
-            if(selectionToNumber == 2)
+            try
             {
-                Console.WriteLine("Enter bike parameters separated by spaces in this order:\nname maxspeed wheelcount hashorn (1 for yes, 0 for no)");
+                if(selectionToNumber == 1)
+                { 
+                    Console.WriteLine("Enter car parameters separated by spaces in this order:\nname maxspeed wheelcount seats");
+                    // Fields are split on single spaces, so the name cannot contain a space; a missing
+                    // or non-numeric field adds nothing.
+                    string[] list = Console.ReadLine().Split(' ');
 
-                string[] list = Console.ReadLine().Split(' ');
+                    Car newCar = new Car(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToInt32(list[3]));
+                    vehicleList.Add(newCar);
+                }
+                if(selectionToNumber == 2)
+                {
+                    Console.WriteLine("Enter bike parameters separated by spaces in this order:\nname maxspeed wheelcount hashorn (1 for yes, 0 for no)");
 
-                // Any non-zero number becomes true, for example 2 gives a horn.
-                Bike newBike = new Bike(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToBoolean(Convert.ToInt32(list[3])));
-                vehicleList.Add(newBike);
+                    string[] list = Console.ReadLine().Split(' ');
+
+                    // Any non-zero number becomes true, for example 2 gives a horn.
+                    Bike newBike = new Bike(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToBoolean(Convert.ToInt32(list[3])));
+                    vehicleList.Add(newBike);
+                }
+
+                if(selectionToNumber == 3)
+                {
+                    Console.WriteLine("Enter motorcycle parameters separated by spaces in this order:\nname maxspeed wheelcount hashorn (1 for yes, 0 for no), engine size");
+
+                    string[] list = Console.ReadLine().Split(' ');
+
+                    Motorcycle bike = new Motorcycle(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToBoolean(Convert.ToInt32(list[3])), Convert.ToInt32(list[4]));
+                    vehicleList.Add(bike);
+                }
             }
-
-            if(selectionToNumber == 3)
+            catch(Exception e) when (e is FormatException || e is OverflowException || e is IndexOutOfRangeException)
             {
-                Console.WriteLine("Enter motorcycle parameters separated by spaces in this order:\nname maxspeed wheelcount hashorn (1 for yes, 0 for no), engine size");
-
-                string[] list = Console.ReadLine().Split(' ');
-
-                Motorcycle bike = new Motorcycle(list[0], randomId, Convert.ToInt32(list[1]), Convert.ToInt32(list[2]), Convert.ToBoolean(Convert.ToInt32(list[3])), Convert.ToInt32(list[4]));
-                vehicleList.Add(bike);
+                Console.WriteLine("Wrong parameters.");
             }
         }
 
@@ -116,10 +123,10 @@ namespace MyGarage
         {
             Console.WriteLine("Enter car id to delete: ");
             string idToRemove = Console.ReadLine();
-            int idToRemoveToNumber = Convert.ToInt32(idToRemove);
+            // Non-numeric text counts as 0, which no vehicle has.
+            int.TryParse(idToRemove, out int idToRemoveToNumber);
 
-             // Removes every vehicle with this id, or none, while the menu reports a deletion
-             // either way.
+             // Removes every vehicle with this id, or none.
              vehicleList.RemoveAll(Items => Items.id == idToRemoveToNumber);
         }
 

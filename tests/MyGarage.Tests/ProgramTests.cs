@@ -49,9 +49,12 @@ namespace MyGarage.Tests
         }
 
         [Fact]
-        public void addVehicleAddsNothingForATypeOutsideOneToThree()
+        public void addVehicleAddsNothingForAWrongTypeOrWrongParameters()
         {
             run(Program.addVehicle, "4");
+            run(Program.addVehicle, "car");
+            run(Program.addVehicle, "1", "Volvo 200");
+            run(Program.addVehicle, "3", "Harley fast 2 1 1200");
 
             Assert.Empty(listed());
         }
@@ -76,8 +79,9 @@ namespace MyGarage.Tests
             string[] before = listed();
             string id = before[0].Split(' ')[2];
 
-            // An id that no vehicle has removes nothing.
+            // An id that no vehicle has, or no number at all, removes nothing.
             run(Program.deleteVehicle, "0");
+            run(Program.deleteVehicle, "x");
             Assert.Equal(before, listed());
 
             // Random ids can repeat, and every vehicle with the id goes.
