@@ -45,9 +45,9 @@ namespace MyGarage
             switch(selection) {
 
                 //Add vehicle
-                case "1": Console.Clear(); addVehicle(); WriteToFile(); Console.Write(vehicleList.Count > count ? "Vehicle added." : "No vehicle added."); Console.Write("\n"); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
+                case "1": Console.Clear(); addVehicle(); WriteToFile().Wait(); Console.Write(vehicleList.Count > count ? "Vehicle added." : "No vehicle added."); Console.Write("\n"); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Remove vehicle
-                case "2": Console.Clear(); deleteVehicle(); WriteToFile(); Console.Write(vehicleList.Count < count ? "Vehicle deleted." : "No vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
+                case "2": Console.Clear(); deleteVehicle(); WriteToFile().Wait(); Console.Write(vehicleList.Count < count ? "Vehicle deleted." : "No vehicle deleted."); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
                 //Print out vehicles
                 case "3": Console.Clear(); showVehicles(); Console.Write(""); Console.Write("Press any key to continue.."); Console.ReadKey(); return true;
 
