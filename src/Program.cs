@@ -67,9 +67,10 @@ namespace MyGarage
             int.TryParse(selection, out int selectionToNumber);
 
             Random rnd = new Random();
-            // Ids fall in 1 to 999, since Next excludes the upper bound, and are not checked
-            // against existing entries.
+            // Ids fall in 1 to 999, since Next excludes the upper bound, and one already in the
+            // list is drawn again.
             int randomId = rnd.Next(1,1000);
+            while (vehicleList.Exists(item => item.id == randomId)) randomId = rnd.Next(1,1000);
             try
             {
                 if(selectionToNumber == 1)
@@ -126,7 +127,7 @@ namespace MyGarage
             // Non-numeric text counts as 0, which no vehicle has.
             int.TryParse(idToRemove, out int idToRemoveToNumber);
 
-             // Removes every vehicle with this id, or none.
+             // Removes the vehicle with this id, or none.
              vehicleList.RemoveAll(Items => Items.id == idToRemoveToNumber);
         }
 

@@ -84,7 +84,6 @@ namespace MyGarage.Tests
             run(Program.deleteVehicle, "x");
             Assert.Equal(before, listed());
 
-            // Random ids can repeat, and every vehicle with the id goes.
             run(Program.deleteVehicle, id);
             Assert.Equal(before.Where(line => line.Split(' ')[2] != id), listed());
         }
