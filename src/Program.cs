@@ -39,9 +39,9 @@ namespace MyGarage
             Console.WriteLine("Enter the number of the action you wish to execute: ");
             // - METOD: EXECUTE -
             string selection = Console.ReadLine();
+            int count = vehicleList.Count;
             // Matches the raw text, so "1" with surrounding spaces counts as no match and ends the
             // program.
-            int count = vehicleList.Count;
             switch(selection) {
 
                 //Add vehicle
