@@ -1,23 +1,6 @@
 namespace MyGarage
 {
     /// <summary>
-    /// Car sits in this file beside Motorcycle and extends Vehicle directly.
-    /// </summary>
-    public class Car : Vehicle
-    {
-        public int seats { get; set; }
-        
-        public Car(string name, int id, int maxSpeed, int wheelCount, int seats) : base(name, id, maxSpeed, wheelCount)
-        {
-            this.seats = seats;
-        }
-
-        public override string ToString()
-        {
-            return $"Car id {id} name {name} max speed {maxSpeed} wheel count {wheelCount} has seats {seats}";
-        }
-    }
-    /// <summary>
     /// Inheriting from Bike gives Motorcycle the horn flag, and a Motorcycle is also a Bike.
     /// </summary>
     public class Motorcycle : Bike
