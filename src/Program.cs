@@ -69,8 +69,8 @@ namespace MyGarage
             Random rnd = new Random();
             // Ids fall in 1 to 999, since Next excludes the upper bound, and one already in the
             // list is drawn again.
-            int randomId = rnd.Next(1,1000);
-            while (vehicleList.Exists(item => item.id == randomId)) randomId = rnd.Next(1,1000);
+            int randomId;
+            do randomId = rnd.Next(1,1000); while (vehicleList.Exists(item => item.id == randomId));
             try
             {
                 if(selectionToNumber == 1)
